@@ -16,6 +16,10 @@ public partial class comment : System.Web.UI.Page, IRequiresSessionState {
     protected new DefaultProfile Profile {
         get { return (DefaultProfile)Context.Profile; }
     }
+    my_conn my_c;
+    my_basic my_b;
+    my_html my_h;
+
     protected new HttpApplication ApplicationInstance {
         get { return Context.ApplicationInstance; }
     }
