@@ -11,10 +11,9 @@ public partial class admin_login : System.Web.UI.Page
     protected TextBox TextBox2;
     protected Label Label1;
     my_basic my_b = new my_basic();
-    my_conn my_c = new my_conn();
     protected void Button1_Click(object sender, EventArgs e)
     {
-        if (Convert.ToInt32(my_c.get_scalar("select count(*) from " + ConfigurationSettings.AppSettings["Prefix"] + "admin where u1=? and u2=?", TextBox1.Text, my_b.md5(TextBox2.Text))) > 0)
+        if (my_b.get_count(ConfigurationSettings.AppSettings["Prefix"] + "admin", "where u1=? and u2=?", TextBox1.Text, my_b.md5(TextBox2.Text)) > 0)
         {
             Session["admin"] = TextBox1.Text;
             Label1.Text = "登录成功";

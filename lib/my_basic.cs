@@ -20,10 +20,10 @@ public class my_basic
     {
         return text.Replace("'", "''");
     }
-    //表中符合 where 条件的行数
-    public int get_count(string table, string where)
+    //表中符合 where 条件的行数，values 依次填入 where 中的 ? 参数
+    public int get_count(string table, string where, params object[] values)
     {
-        return Convert.ToInt32(my_c.get_scalar("select count(*) from " + table + " " + where));
+        return Convert.ToInt32(my_c.get_scalar("select count(*) from " + table + " " + where, values));
     }
     public string md5(string text)
     {
