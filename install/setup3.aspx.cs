@@ -34,14 +34,14 @@ public class install_setup3 : System.Web.UI.Page, IRequiresSessionState
     //改写Config
     public void set_xml(string key, string value)
     {
-        XmlDocument 柔弱文件对象 = new XmlDocument();
+        XmlDocument 配置文件对象 = new XmlDocument();
         string 文件路径 = HttpContext.Current.Request.PhysicalApplicationPath + "\\web.config";
         string 节点路径 = "/configuration/appSettings/add[@key='?']";
-        柔弱文件对象.Load(文件路径);
-        XmlNode nodeToModify = 柔弱文件对象.SelectSingleNode(节点路径.Replace("?", key));
+        配置文件对象.Load(文件路径);
+        XmlNode nodeToModify = 配置文件对象.SelectSingleNode(节点路径.Replace("?", key));
 
         nodeToModify.Attributes["value"].InnerText = value;
-        柔弱文件对象.Save(文件路径);
+        配置文件对象.Save(文件路径);
     }
 
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
