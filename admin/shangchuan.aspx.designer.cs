@@ -75,12 +75,10 @@ public partial class admin_shangchuan : global::System.Web.SessionState.IRequire
     ///ApplicationInstance 属性。
     ///</summary>
     protected global::System.Web.HttpApplication ApplicationInstance {
-        // The cast follows from the context's application instance being the site's
-        // HttpApplication object.
         get {
             // This is read per access, so it always gives the instance serving the current
             // request.
-            return ((global::System.Web.HttpApplication)(this.Context.ApplicationInstance));
+            return this.Context.ApplicationInstance;
         }
     }
 }
